@@ -1,0 +1,7 @@
+// Stand-in for Unity's UI Text (not Unity).
+namespace UnityEngine.UI;
+
+public class Text : Component
+{
+    public string text;
+}
