@@ -37,8 +37,7 @@ public class LevelTests : Level
 
     [Theory]
     [InlineData(24, "You made a bad Caca24Proteine")]
-    [InlineData(31, "You made a Very good Caca31Proteine")]
-    [InlineData(25, null)]
+    [InlineData(25, "You made a Very good Caca25Proteine")]
     public void EndLevelJudgesTheScore(int score, string message)
     {
         move.Score = score;

@@ -48,7 +48,7 @@ public class PlayerMove : MonoBehaviour
             Debug.Log("Looser");
             FinalScore.text = "You made a bad Caca" + Score.ToString() + "Proteine";
         }
-        if (col.gameObject.tag == "EndLevel" && Score > 30)
+        if (col.gameObject.tag == "EndLevel" && Score >= 25)
         {
             Debug.Log("Good caca");
             FinalScore.text = "You made a Very good Caca" + Score.ToString() + "Proteine";
