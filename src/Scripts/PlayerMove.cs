@@ -41,7 +41,7 @@ public class PlayerMove : MonoBehaviour
         {
             Score ++;
             Debug.Log(Score);
-            StartCoroutine(vScore());
+            StartCoroutine(ScoreCooldown());
         }
         if(col.gameObject.tag == "EndLevel"&& Score < 25)
         {
@@ -55,7 +55,7 @@ public class PlayerMove : MonoBehaviour
 
         }
     }
-    IEnumerator vScore()
+    IEnumerator ScoreCooldown()
     {
         canScore = false;
         yield return new WaitForSeconds(2);
